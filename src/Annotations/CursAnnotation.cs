@@ -225,8 +225,9 @@ namespace OxyPlot.Annotations
                         tab = i - k;
                     }
 
-                    // The discovery phase of the cursor.
-                    if (((tab - 1) <= Plot.Points.Count) && (tab != 0))
+                    // The discovery phase of the cursor. From position 0 it runs only when the first
+                    // point is at or left of X, so that Points[tab - 1] stays in range below.
+                    if (((tab - 1) <= Plot.Points.Count) && (tab != 0 || Plot.Points[0].X <= X))
                     {
                         while (tab <= (i + k))
                         {

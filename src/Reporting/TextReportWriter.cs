@@ -1,4 +1,6 @@
+using System.Collections;
 using System.IO;
+using System.Linq;
 
 namespace OxyPlot.Reporting
 {
@@ -27,6 +29,8 @@ namespace OxyPlot.Reporting
         /// <param name="h">The header content.</param>
         public void WriteHeader(Header h)
         {
+            this.WriteLine(new string('#', h.Level) + " " + h.Text);
+            this.WriteLine();
         }
 
         /// <summary>
@@ -35,6 +39,26 @@ namespace OxyPlot.Reporting
         /// <param name="p">The paragraph content.</param>
         public void WriteParagraph(Paragraph p)
         {
+            string line = null;
+            foreach (var word in p.Text.Split(' '))
+            {
+                if (line == null)
+                {
+                    line = word;
+                }
+                else if (this.MaxLineLength > 0 && line.Length + 1 + word.Length > this.MaxLineLength)
+                {
+                    this.WriteLine(line);
+                    line = word;
+                }
+                else
+                {
+                    line += " " + word;
+                }
+            }
+
+            this.WriteLine(line);
+            this.WriteLine();
         }
 
         /// <summary>
@@ -43,6 +67,14 @@ namespace OxyPlot.Reporting
         /// <param name="t">The table content.</param>
         public void WriteTable(Table t)
         {
+            this.WriteLine("| " + string.Join(" | ", t.Columns) + " |");
+            this.WriteLine("|" + string.Concat(t.Columns.Select(c => " --- |")));
+            foreach (var row in t.Rows)
+            {
+                this.WriteLine("| " + string.Join(" | ", ((IEnumerable)row.Data).Cast<object>()) + " |");
+            }
+
+            this.WriteLine();
         }
     }
 }

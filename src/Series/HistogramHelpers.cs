@@ -56,7 +56,7 @@ namespace OxyPlot.Series
             var breaksArray = binBreaks.Distinct().OrderBy(b => b).ToArray();
             var counts = new List<int>();
             long total = 0;
-            for (var i = 0; i < binBreaks.Count - 1; i++)
+            for (var i = 0; i < breaksArray.Length - 1; i++)
             {
                 counts.Add(0);
             }
@@ -100,10 +100,10 @@ namespace OxyPlot.Series
             }
 
             var items = new List<HistogramItem>(counts.Count);
-            for (var i = 0; i < binBreaks.Count - 1; i++)
+            for (var i = 0; i < breaksArray.Length - 1; i++)
             {
                 // With no counted samples, total is 0. Each share is then 0.0 / 0, which is NaN.
-                items.Add(new HistogramItem(binBreaks[i], binBreaks[i + 1], (double)counts[i] / total));
+                items.Add(new HistogramItem(breaksArray[i], breaksArray[i + 1], (double)counts[i] / total));
             }
 
             return items;

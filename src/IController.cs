@@ -1,0 +1,9 @@
+namespace OxyPlot
+{
+    /// <summary>
+    /// A controller that a host hands to a command.
+    /// </summary>
+    public interface IController
+    {
+    }
+}
