@@ -215,10 +215,12 @@ namespace OxyPlot.Annotations
                     {
                         k = Plot.Points.Count;
                     }
-                    // If we are at the beginning, we start at position 0
-                    if ((i - k) < 0)
+                    // If we are at the beginning, or the estimate lies outside the points or right of
+                    // the cursor (data far from x = 0), we start at position 0
+                    if ((i - k) < 0 || (i - k) >= Plot.Points.Count || Plot.Points[i - k].X > X)
                     {
                         tab = 0;
+                        i = 0;
                     }
                     else
                     {
@@ -229,7 +231,7 @@ namespace OxyPlot.Annotations
                     // point is at or left of X, so that Points[tab - 1] stays in range below.
                     if (((tab - 1) <= Plot.Points.Count) && (tab != 0 || Plot.Points[0].X <= X))
                     {
-                        while (tab <= (i + k))
+                        while (tab <= (i + k) && tab < Plot.Points.Count)
                         {
                             //if X cursor is in the vicinity of a point, assigned neighborhood of the value of this point
                             if (Plot.Points[tab].X <= X)
@@ -255,8 +257,8 @@ namespace OxyPlot.Annotations
                             }
                             tab++;
                         }
-                        //Otherwise, we do an interpolation of two neighboring points
-                        if (Plot.Points[tab - 1].X != X)
+                        //Otherwise, we do an interpolation of two neighboring points; past the last point its value stays
+                        if (tab < Plot.Points.Count && Plot.Points[tab - 1].X != X)
                         {
                             param[0] = Plot.Points[tab - 1].X;
                             param[1] = Plot.Points[tab - 1].Y;

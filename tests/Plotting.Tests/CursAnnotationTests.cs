@@ -1,4 +1,6 @@
+using System;
 using System.Collections.Generic;
+using System.Linq;
 using OxyPlot;
 using OxyPlot.Annotations;
 using OxyPlot.Axes;
@@ -56,6 +58,49 @@ namespace Plotting.Tests
             cursor.X = 3;
             Drag(model, 15, 15);
             Assert.Equal(6, cursor.CursSeriePoint[0, 1], 9);
+        }
+
+        [Fact]
+        public void SeriesValueIsFoundPastTheEndOnRepeatedXAndAwayFromZero()
+        {
+            var line = Points(0, 20, t => 2 * t);
+
+            // On the last point, and right of the last point of a shorter series, the last value holds.
+            Assert.Equal(new[] { 40, 5.0 }, ValuesAt(20, line, Points(0, 5, t => t)));
+
+            // From x = -10 the estimated search start is negative.
+            Assert.Equal(new[] { -15.0 }, ValuesAt(-7.5, Points(-10, 10, t => 2 * t)));
+
+            // Years: the estimated search start lies right of the cursor, on a repeated x.
+            var years = Points(2000, 2020, t => (t - 2000) * (t - 2000));
+            years.Insert(16, new DataPoint(2015, 0));
+            Assert.Equal(new[] { 30.5 }, ValuesAt(2005.5, years));
+        }
+
+        private static List<DataPoint> Points(int from, int to, Func<double, double> y)
+        {
+            return Enumerable.Range(from, to - from + 1).Select(t => new DataPoint(t, y(t))).ToList();
+        }
+
+        private static double[] ValuesAt(double x, params List<DataPoint>[] series)
+        {
+            var model = new PlotModel { PlotAndAxisArea = new OxyRect(0, 0, 100, 100) };
+            model.Axes.Add(new Axis { Position = AxisPosition.Bottom });
+            model.Axes.Add(new Axis { Position = AxisPosition.Left });
+            foreach (var points in series)
+            {
+                var s = new LineSeries();
+                s.Points.AddRange(points);
+                model.Series.Add(s);
+            }
+
+            model.InvalidatePlot(true);
+            var cursor = new CursAnnotation(model) { X = x };
+            model.Annotations.Add(cursor);
+            model.InvalidatePlot(false);
+            var at = cursor.Transform(x, 0).X;
+            Drag(model, at, at);
+            return Enumerable.Range(0, series.Length).Select(z => Math.Round(cursor.CursSeriePoint[z, 1], 9)).ToArray();
         }
 
         private static void Drag(PlotModel model, double from, double to)
