@@ -14,7 +14,7 @@ namespace OxyPlot.Annotations
         public double[,] CursSeriePoint;
 
         ///<summary>if cursorOn = true, the cursor is activate (turned on)</summary>
-        private bool cursonOn { get; set; }
+        private bool cursorOn { get; set; }
 
         ///<summary>Value of the cursor in x </summary>
         public double X { get; set; }
@@ -90,7 +90,7 @@ namespace OxyPlot.Annotations
                     }
                 }
             }
-            cursonOn = false;
+            cursorOn = false;
             // There is one row per series. Column 0 holds the cursor X and column 1 holds that
             // series' value at X.
             CursSeriePoint = new double[model.Series.Count, 2];
@@ -114,7 +114,7 @@ namespace OxyPlot.Annotations
                 // the line. Any left press is marked handled and redrawn, even off the line.
                 if (e.Position.X < this.Transform(this.X, this.Y).X + 20 && e.Position.X > this.Transform(this.X, this.Y).X - 20)
                 {
-                    this.cursonOn = true;
+                    this.cursorOn = true;
                     // The line is thickened fivefold while dragged. Mouse up divides by 5 to
                     // restore it.
                     this.StrokeThickness *= 5;
@@ -132,7 +132,7 @@ namespace OxyPlot.Annotations
         private void HandleMouseMoveEvent(object s, OxyMouseEventArgs e)
         {
             {
-                if (this.cursonOn)
+                if (this.cursorOn)
                 {
                     // The pointer must stay within 20 screen units of the current line. Faster
                     // moves are ignored until the line catches up.
@@ -160,9 +160,9 @@ namespace OxyPlot.Annotations
         ///<param name="e">Contain mouse event</param>
         private void HandleMouseUpEvent(object s, OxyMouseEventArgs e)
         {
-            if (this.cursonOn)
+            if (this.cursorOn)
             {
-                this.cursonOn = false;
+                this.cursorOn = false;
                 this.StrokeThickness /= 5;
                 if (X < Xmin) { X = Xmin + 0.5; }
                 if (X > Xmax) { X = Xmax - 0.5; }
