@@ -1,4 +1,3 @@
-using System;
 using System.Collections.Generic;
 using System.Linq;
 
@@ -40,12 +39,10 @@ namespace OxyPlot.Annotations
         protected override IList<ScreenPoint> GetScreenPoints()
         {
             Aliased = false;
-            Func<double, double> YCoordinate = y => Y;
-            Func<double, double> XCoordinate = x => X;
             var points = new List<DataPoint>();
             // The cursor is a vertical segment at X, spanning the annotation's actual Y range.
-            points.Add(new DataPoint(XCoordinate(ActualMinimumY), ActualMinimumY));
-            points.Add(new DataPoint(XCoordinate(ActualMaximumY), ActualMaximumY));
+            points.Add(new DataPoint(X, ActualMinimumY));
+            points.Add(new DataPoint(X, ActualMaximumY));
             Aliased = true;
             return points.Select(Transform).ToArray();
         }
@@ -56,7 +53,7 @@ namespace OxyPlot.Annotations
         {
             // Initializes an instance of the CursAnnotation class from the PlotModel
             model = m;
-            LineSeries plot = new LineSeries();
+            LineSeries plot;
             int t = 0;
             // When the model already holds annotations, the starting X is shifted one data unit
             // left of the plot centre.
@@ -197,7 +194,7 @@ namespace OxyPlot.Annotations
         private void CalculPoint()
         {
             int sizeMatrice = model.Series.Count;
-            LineSeries Plot = new LineSeries();
+            LineSeries Plot;
             int tab = 0;
             double[] param = new double[4];
             for (int z = 0; z < sizeMatrice; z++)
