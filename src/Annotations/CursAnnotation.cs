@@ -3,7 +3,6 @@ using System.Linq;
 
 namespace OxyPlot.Annotations
 {
-    using OxyPlot;
     using OxyPlot.Series;
 
     /// <summary> Annotation associates with a cursor</summary>
@@ -58,8 +57,8 @@ namespace OxyPlot.Annotations
             // When the model already holds annotations, the starting X is shifted one data unit
             // left of the plot centre.
             if (model.Annotations.Count != 0) { t = 1; }
-            // Throws if the model has no series or if the first series is not a LineSeries.
-            plot = (LineSeries)model.Series[0];
+            // Throws if the model has no series.
+            plot = model.Series[0];
             for (int i = 0; i < model.Axes.Count; i++)
             {
                 // Only the bottom axis sets X and clamps it to that axis's data range.
@@ -199,7 +198,7 @@ namespace OxyPlot.Annotations
             double[] param = new double[4];
             for (int z = 0; z < sizeMatrice; z++)
             {
-                Plot = (LineSeries)model.Series[z];
+                Plot = model.Series[z];
 
                 if (Plot.Points.Count != 0)
                 {
