@@ -127,26 +127,24 @@ namespace OxyPlot.Annotations
         ///<param name="e">Contain mouse event</param>
         private void HandleMouseMoveEvent(object s, OxyMouseEventArgs e)
         {
+            if (this.cursorOn)
             {
-                if (this.cursorOn)
+                // The pointer must stay within 20 screen units of the current line. Faster
+                // moves are ignored until the line catches up.
+                if (e.Position.X < this.Transform(this.X, this.Y).X + 20 && e.Position.X > this.Transform(this.X, this.Y).X - 20)
                 {
-                    // The pointer must stay within 20 screen units of the current line. Faster
-                    // moves are ignored until the line catches up.
-                    if (e.Position.X < this.Transform(this.X, this.Y).X + 20 && e.Position.X > this.Transform(this.X, this.Y).X - 20)
-                    {
-                        this.X = this.InverseTransform(e.Position).X;
-                        // While dragging, X is kept 0.5 data units inside the data range. The
-                        // constructor instead clamps to the exact bounds.
-                        if (X < Xmin) { X = Xmin + 0.5; }
-                        if (X > Xmax) { X = Xmax - 0.5; }
-                        Y = this.InverseTransform(e.Position).Y;
-                        this.CalculPoint();
-                    }
+                    this.X = this.InverseTransform(e.Position).X;
+                    // While dragging, X is kept 0.5 data units inside the data range. The
+                    // constructor instead clamps to the exact bounds.
+                    if (X < Xmin) { X = Xmin + 0.5; }
+                    if (X > Xmax) { X = Xmax - 0.5; }
+                    Y = this.InverseTransform(e.Position).Y;
+                    this.CalculPoint();
                 }
-                // False redraws the plot without refreshing series data.
-                model.InvalidatePlot(false);
-                e.Handled = true;
             }
+            // False redraws the plot without refreshing series data.
+            model.InvalidatePlot(false);
+            e.Handled = true;
         }
 
         ///<summary>
