@@ -1,5 +1,3 @@
-using System;
-
 namespace OxyPlot.Reporting
 {
     public sealed class ItemsTableRow
@@ -12,8 +10,8 @@ namespace OxyPlot.Reporting
             CellStyleIds = cellStyleIds;
         }
 
-        public readonly Object Data;
-        public String RowStyleId;
+        public readonly object Data;
+        public string RowStyleId;
         public string[] CellStyleIds;
     }
 }
