@@ -3,7 +3,7 @@ using System;
 namespace OxyPlot
 {
     /// <summary>
-    /// Specifies a delegate command that works on <see cref="IPlotView" /> controls.
+    /// Specifies a delegate command that works on <see cref="IView" /> controls.
     /// </summary>
     /// <typeparam name="T">The type of the event arguments.</typeparam>
     public sealed class DelegatePlotCommand<T> : DelegateViewCommand<T> where T : OxyInputEventArgs
